@@ -80,16 +80,12 @@ public class FlightMover1 : MonoBehaviour
 		  mouse_position.y = (mouse_position.y-Screen.height/2);
 		 
 		  	rotationDelta = mouse_position.x /(750);
-		  	if(rotationDelta >= 0)
-  				rotationDelta = rotationDelta;
-  			else{
+		  	if(rotationDelta < 0){
   				rotationDelta = (-1) * rotationDelta;
   			}
   			
   		  	hightDelta = mouse_position.y /(1500);
-  		  	if(hightDelta >= 0)
-  				hightDelta = hightDelta;
-  			else{
+  		  	if(hightDelta < 0){
   				hightDelta = (-1) * hightDelta;
   			}
   		  	

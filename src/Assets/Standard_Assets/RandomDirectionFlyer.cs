@@ -78,16 +78,12 @@ public class RandomDirectionFlyer : MonoBehaviour
   void Update () {
   
   		  	rotationDelta = mouse_x /(2000);
-  		  	if(rotationDelta >= 0)
-  				rotationDelta = rotationDelta;
-  			else{
+  		  	if(rotationDelta < 0){
   				rotationDelta = (-1) * rotationDelta;
   			}
   			
   		  	hightDelta = mouse_y /(3000);
-  		  	if(hightDelta >= 0)
-  				hightDelta = hightDelta;
-  			else{
+  		  	if(hightDelta < 0){
   				hightDelta = (-1) * hightDelta;
   			}
   		  	
