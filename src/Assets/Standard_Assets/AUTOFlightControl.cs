@@ -112,7 +112,7 @@ public class AutoFlyBots : MonoBehaviour
 				if(mouse_x > -50  && mouse_x < 50){
 					 
 		  		Quaternion rot2= Quaternion.Euler(0 ,ybackup  , 0);
-				transform.rotation = Quaternion.Slerp (transform.rotation, rot2, Time.deltaTime * (smooth/1));
+				transform.rotation = Quaternion.Slerp (transform.rotation, rot2, Time.deltaTime * smooth);
 				}
 				
 		  	if(mouse_y <= 50){

@@ -42,7 +42,7 @@ public class FlightMover : MonoBehaviour
 	
 	void OnGUI() {
 	
-			GUI.Label(new Rect (	 5, 100, Screen.width ,Screen.height), (       "SPEED : " + (speed*1) +"KMPH"+ "\n HEIGHT "+ (transform.position.y*1) + "Feets joy>>"),TextStyle); //shows the IN GAME SPEED
+			GUI.Label(new Rect (	 5, 100, Screen.width ,Screen.height), (       "SPEED : " + speed +"KMPH"+ "\n HEIGHT "+ transform.position.y + "Feets joy>>"),TextStyle); //shows the IN GAME SPEED
 
 
 }
@@ -82,7 +82,7 @@ public class FlightMover : MonoBehaviour
 				if(mouse_position.x > -50  && mouse_position.x < 50){
 					 
 		  		Quaternion rot2= Quaternion.Euler(0 ,ybackup  , 0);
-				transform.rotation = Quaternion.Slerp (transform.rotation, rot2, Time.deltaTime * (smooth/1));
+				transform.rotation = Quaternion.Slerp (transform.rotation, rot2, Time.deltaTime * smooth);
 				}
 				
 				
