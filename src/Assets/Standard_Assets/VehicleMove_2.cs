@@ -13,13 +13,13 @@ public class VehicleMove : MonoBehaviour
 	// Update is called once per frame
 	void Update () 
 	{
-			float moveForth = Input.GetAxis ("Horizontal");
-			float leftRight = Input.GetAxis ("Vertical");
+			float leftRight = Input.GetAxis ("Horizontal");
+			float moveForth = Input.GetAxis ("Vertical");
 
 
-			float  moveVertical = leftRight * speed * Time.deltaTime * 20.5f;
-			 float  moveVerticall = moveForth * 0.99f;
-			transform.Rotate (0, moveVerticall, 0);
-			transform.Translate ( Vector3.forward* (moveVertical) );
+			float  moveDistance = moveForth * speed * Time.deltaTime * 20.5f;
+			 float  turnAngle = leftRight * 0.99f;
+			transform.Rotate (0, turnAngle, 0);
+			transform.Translate ( Vector3.forward* (moveDistance) );
 	}
 }
