@@ -41,7 +41,7 @@ public class AutoFlyBots : MonoBehaviour
 	
 	void FireBombNow(){
 	
-		Transform  bullitClone1 = (Transform)Instantiate(bullitPrefab , transform.Find("firePos1_Enimy").transform.position, transform.rotation);
+		Instantiate(bullitPrefab , transform.Find("firePos1_Enimy").transform.position, transform.rotation);
 }		
 
 
