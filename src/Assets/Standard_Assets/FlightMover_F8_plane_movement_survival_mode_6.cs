@@ -61,17 +61,17 @@ public class FlightMover1 : MonoBehaviour
 			Transform bulletcreation_flare5 = (Transform) Instantiate (bullitPrefab_firepos1 , transform.Find("FiringSlotF1_l2").transform.position, transform.rotation);
            	 	bulletcreation_flare5.transform.parent = transform;
            	 	
-           		Transform  bullitClone1 = (Transform)Instantiate(bullitPrefab1 , transform.Find("FiringSlotF1").transform.position, transform.rotation);
-			bullitClone1.GetComponent<Rigidbody>().AddForce(transform.forward * 300*(speed*70));
+           		Transform  bulletClone1 = (Transform)Instantiate(bullitPrefab1 , transform.Find("FiringSlotF1").transform.position, transform.rotation);
+			bulletClone1.GetComponent<Rigidbody>().AddForce(transform.forward * 300*(speed*70));
 			
-			Transform  bulletclone2 = (Transform) Instantiate(bullitClone1 , transform.Find("FiringSlotF2").transform.position, transform.rotation);
-			bulletclone2.GetComponent<Rigidbody>().AddForce(transform.forward * 300*(speed*70));
+			Transform  bulletClone2 = (Transform) Instantiate(bulletClone1 , transform.Find("FiringSlotF2").transform.position, transform.rotation);
+			bulletClone2.GetComponent<Rigidbody>().AddForce(transform.forward * 300*(speed*70));
 			
-			Transform  bullitclone3 = (Transform)Instantiate(bullitClone1 , transform.Find("FiringSlotF1_l1").transform.position, transform.rotation);
-			bullitclone3.GetComponent<Rigidbody>().AddForce(transform.forward * 300*(speed*70));
+			Transform  bulletClone3 = (Transform)Instantiate(bulletClone1 , transform.Find("FiringSlotF1_l1").transform.position, transform.rotation);
+			bulletClone3.GetComponent<Rigidbody>().AddForce(transform.forward * 300*(speed*70));
 			
-			Transform  bullitclone_4 = (Transform)Instantiate(bullitClone1 , transform.Find("FiringSlotF1_l2").transform.position, transform.rotation);
-			bullitclone_4.GetComponent<Rigidbody>().AddForce(transform.forward * 300*(speed*70));
+			Transform  bulletClone4 = (Transform)Instantiate(bulletClone1 , transform.Find("FiringSlotF1_l2").transform.position, transform.rotation);
+			bulletClone4.GetComponent<Rigidbody>().AddForce(transform.forward * 300*(speed*70));
 		}
 
 		Vector3 mouse_position = Input.mousePosition ;		 
